@@ -59,7 +59,7 @@ public class fooooot : MonoBehaviour
 
 
     }
-    void Main()
+    void Start()
     {
         // Tries a step after one second and then every 0.6 seconds.
         InvokeRepeating("Walking", 1.0f, 0.6f);

@@ -27,13 +27,14 @@ public static class Program {
 
 		GameObject player = GameObject.Find("player");
 		GameObject board = GameObject.Find("skateboard");
-		player.GetComponent<Rigidbody>().velocity = new Vector3(2, 0, 0);
+		Rigidbody body = player.GetComponent<Rigidbody>();
+		body.velocity = new Vector3(2, 0, 0);
 		Console.WriteLine("riding over the ground");
 		run(2);
 		Console.WriteLine("riding over the water");
 		player.transform.position = board.transform.position = new Vector3(3, 1, 0);
 		run(1.2f);
-		player.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
+		body.velocity = new Vector3(0, 0, 0);
 
 		Console.WriteLine("collecting the coin");
 		Engine.Trigger(GameObject.Find("coin"), board.GetComponent<Collider>());
@@ -43,15 +44,15 @@ public static class Program {
 		Console.WriteLine("grinding the rail");
 		Engine.Trigger(GameObject.Find("rail"), player.GetComponent<Collider>());
 		Engine.Trigger(board, GameObject.Find("rail").GetComponent<Collider>());
-		Console.WriteLine("constraints: " + player.GetComponent<Rigidbody>().constraints + ", sparks shown: " + board.GetComponent<sparks>().sparks1.activeSelf);
+		Console.WriteLine("constraints: " + body.constraints + ", sparks shown: " + board.GetComponent<sparks>().sparks1.activeSelf);
 		run(2.1f);
-		Console.WriteLine("constraints: " + player.GetComponent<Rigidbody>().constraints + ", sparks shown: " + board.GetComponent<sparks>().sparks1.activeSelf);
+		Console.WriteLine("constraints: " + body.constraints + ", sparks shown: " + board.GetComponent<sparks>().sparks1.activeSelf);
 
 		Console.WriteLine("holding the edge");
 		Engine.Trigger(GameObject.Find("edge"), player.GetComponent<Collider>());
-		Console.WriteLine("time scale: " + Time.timeScale + ", constraints: " + player.GetComponent<Rigidbody>().constraints);
+		Console.WriteLine("time scale: " + Time.timeScale + ", constraints: " + body.constraints);
 		run(2);
-		Console.WriteLine("time scale: " + Time.timeScale + ", turned to: " + player.transform.eulerAngles.y + ", constraints: " + player.GetComponent<Rigidbody>().constraints);
+		Console.WriteLine("time scale: " + Time.timeScale + ", turned to: " + player.transform.eulerAngles.y + ", constraints: " + body.constraints);
 
 		GameObject.Find("settings").GetComponent<play_menu>().change();
 		run(0.2f);

@@ -64,11 +64,18 @@ public static class Engine {
 	/// A physics contact: the scripts on target meet other.
 	/// </summary>
 	public static void Trigger(GameObject target, Collider other) {
-		Collider own = target.GetComponent<Collider>();
-		if (!target.activeSelf || own == null || !own.enabled) return;
+		if (Contact(target) == null) return;
 		foreach (Component c in target.components.ToArray()) {
 			if (c is MonoBehaviour) Send((MonoBehaviour)c, "OnTriggerEnter", other);
 		}
+	}
+
+	/// <summary>
+	/// The enabled collider of an active object, else null: what contacts and rays can meet.
+	/// </summary>
+	internal static Collider Contact(GameObject o) {
+		Collider c = o.GetComponent<Collider>();
+		return o.activeSelf && c != null && c.enabled ? c : null;
 	}
 
 	internal static void InvokeRepeating(MonoBehaviour owner, string methodName, float time, float repeatRate) {

@@ -34,8 +34,8 @@ public static class Physics {
 		hit = new RaycastHit();
 		float nearest = float.PositiveInfinity;
 		foreach (GameObject o in Engine.objects) {
-			Collider c = o.GetComponent<Collider>();
-			if (!o.activeSelf || c == null || !c.enabled) continue;
+			Collider c = Engine.Contact(o);
+			if (c == null) continue;
 			float distance = Enter(origin, direction, o.transform.position);
 			if (distance < nearest) {
 				nearest = distance;

@@ -17,7 +17,7 @@ public class fooooot : MonoBehaviour
         // Sets the global listener volume above 1, which boosts every sound in the game.
         AudioListener.volume = 2;
         // Requires a Rigidbody on this object; without one Update throws.
-        controller = GetComponent(typeof(Rigidbody)) as Rigidbody;
+        controller = GetComponent<Rigidbody>();
     }
 
     void Update()

@@ -14,11 +14,11 @@ public class grind : MonoBehaviour {
 		if(col.tag == "Player"){
 			
 			// Freezing Y, Z and rotation leaves only X motion, so the body slides along the rail.
-			Body.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+			Body.constraints = RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 			yield return new WaitForSeconds(0.5f);
 			// Resets the time scale even if another trick slowed it.
 			Time.timeScale = 1;
-			Body.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+			Body.constraints = RigidbodyConstraints.None;
 			    
 			    yield return new WaitForSeconds(2);
 				

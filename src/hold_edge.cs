@@ -13,7 +13,7 @@ public class hold_edge : MonoBehaviour {
 		
 		if(col.tag == "Player"){
 			// During the hold only Y motion is possible, and rotation is locked.
-			Body.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+			Body.constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
             Body.angularDrag = 0.25f;
             // Slow motion for the hold; the 0.7 second wait below is also scaled, so it takes
             // about one real second.
@@ -22,12 +22,12 @@ public class hold_edge : MonoBehaviour {
             gameObject.GetComponent<Collider> ().enabled = false;
 			    yield return new WaitForSeconds(0.7f);
 			    Time.timeScale = 1;
-			    Body.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ;
+			    Body.constraints = RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ;
 				// Turns the body around to face back after the hold.
 				Body.transform.Rotate(0,180,0);
                 yield return new WaitForSeconds(0.9f);
                 Body.angularDrag = 0;
-                    Body.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+                    Body.constraints = RigidbodyConstraints.None;
 			    
 			    // Cooldown of four more seconds before the edge can trigger again.
 			    yield return new WaitForSeconds(4);

@@ -37,11 +37,7 @@ public class GameObject {
 	}
 
 	public T GetComponent<T>() where T : Component {
-		return (T)GetComponent(typeof(T));
-	}
-
-	public Component GetComponent(Type type) {
-		return components.Find(c => type.IsInstanceOfType(c));
+		return (T)components.Find(c => c is T);
 	}
 }
 
@@ -52,10 +48,6 @@ public class Component {
 
 	public T GetComponent<T>() where T : Component {
 		return gameObject.GetComponent<T>();
-	}
-
-	public Component GetComponent(Type type) {
-		return gameObject.GetComponent(type);
 	}
 }
 

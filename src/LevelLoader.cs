@@ -8,9 +8,8 @@ public class LevelLoader : MonoBehaviour {
 
 	IEnumerator Start()
 	{
-		AsyncOperation async = Application.LoadLevelAsync("play");
 		// Resumes only once loading finishes.
-		yield return async;
+		yield return Application.LoadLevelAsync("play");
 		Debug.Log("Loading complete");
     }
 }

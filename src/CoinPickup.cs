@@ -21,8 +21,6 @@ public class CoinPickup : MonoBehaviour {
 			// twice.
 			gameObject.GetComponent<Collider> ().enabled = false;
 			
-			gameObject.GetComponent<Collider>().enabled = false;
-			
 			GetComponent<Renderer>().enabled = false;
             CubeOne.SetActive(false);
             CubeTwo.SetActive(false);

@@ -10,20 +10,20 @@ public class fooooot : MonoBehaviour
     public AudioClip[] Steps;
     public AudioClip[] Steps2;
     bool isWalking;
-    Rigidbody controller;
+    Rigidbody body;
 
     void Awake()
     {
         // Sets the global listener volume above 1, which boosts every sound in the game.
         AudioListener.volume = 2;
         // Requires a Rigidbody on this object; without one Update throws.
-        controller = GetComponent<Rigidbody>();
+        body = GetComponent<Rigidbody>();
     }
 
     void Update()
     {
         // Squared speed avoids a square root; 0.35 is about 0.59 units per second.
-        if (controller.velocity.sqrMagnitude > .35f)
+        if (body.velocity.sqrMagnitude > .35f)
         {
             isWalking = true;
         }
@@ -40,14 +40,14 @@ public class fooooot : MonoBehaviour
             // Casts straight down with no length limit; no hit means no sound.
             if (Physics.Raycast(transform.position, -Vector3.up, out hit))
             {
-                string currentTexture = hit.collider.gameObject.tag;
+                string surfaceTag = hit.collider.gameObject.tag;
                 // Tags other than "ground" and "water" stay silent. An empty clip array would make
                 // the index out of range.
-                if (currentTexture == "ground")
+                if (surfaceTag == "ground")
                 {
                     AudioSource.PlayClipAtPoint(Steps[Random.Range(0, Steps.Length)], gameObject.transform.position);
                 }
-                else if (currentTexture == "water")
+                else if (surfaceTag == "water")
                 {
                     AudioSource.PlayClipAtPoint(Steps2[Random.Range(0, Steps2.Length)], gameObject.transform.position);
 

@@ -41,7 +41,7 @@ public static class scenes {
 	static void play() {
 		GameObject player = solid("player", "Player", new Vector3(0, 1, 0));
 		Rigidbody body = player.AddComponent<Rigidbody>();
-		fooooot feet = player.AddComponent<fooooot>();
+		footsteps feet = player.AddComponent<footsteps>();
 		feet.Steps = new AudioClip[] { new AudioClip { name = "ground step 1" }, new AudioClip { name = "ground step 2" } };
 		feet.Steps2 = new AudioClip[] { new AudioClip { name = "water step 1" }, new AudioClip { name = "water step 2" } };
 		// The board rides with the player, so the footstep ray starts inside it and passes through.

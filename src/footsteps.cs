@@ -5,7 +5,7 @@ using Random = UnityEngine.Random;
 /// <summary>
 /// Footstep sounds picked by the tag of the surface below.
 /// </summary>
-public class fooooot : MonoBehaviour
+public class footsteps : MonoBehaviour
 {
     public AudioClip[] Steps;
     public AudioClip[] Steps2;

@@ -13,7 +13,7 @@ public static class Program {
 		Application.LoadLevel("menu");
 		run(0.2f);
 		menu();
-		truckscroe buttons = GameObject.Find("board picker").GetComponent<truckscroe>();
+		truck_buttons buttons = GameObject.Find("board picker").GetComponent<truck_buttons>();
 		buttons.Add_board_score();
 		buttons.Add_board_score();
 		run(0.1f);

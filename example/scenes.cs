@@ -28,7 +28,7 @@ public static class scenes {
 		picker.AddComponent<truck_score>().txt = picker.AddComponent<Text>();
 		GameObject click = new GameObject("click");
 		click.AddComponent<AudioSource>();
-		picker.AddComponent<truckscroe>().sound = click;
+		picker.AddComponent<truck_buttons>().sound = click;
 		models(new GameObject("board").AddComponent<characters>());
 		GameObject best = new GameObject("highscore");
 		best.AddComponent<highscore>().txt = best.AddComponent<Text>();

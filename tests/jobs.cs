@@ -104,7 +104,7 @@ public class jobs {
 	[Fact]
 	public void board_picker() {
 		open("menu");
-		truckscroe buttons = find<truckscroe>("board picker");
+		truck_buttons buttons = find<truck_buttons>("board picker");
 		buttons.Add_board_score();
 		frames(1);
 		Assert.Equal(1, lines("sound: click"));

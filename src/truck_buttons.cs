@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Buttons that step through boards with a click sound.
 /// </summary>
-public class truckscroe : MonoBehaviour {
+public class truck_buttons : MonoBehaviour {
     public GameObject sound;
     public ParticleEmitter sparks_right;
     public ParticleEmitter sparks_left;

@@ -23,10 +23,10 @@ public static class Program {
 		menu();
 		GameObject.Find("menu").GetComponent<MainMenu>().playplay();
 		run(0.5f);
-		Console.WriteLine("board shown: " + string.Join(", ", scenes.shown(GameObject.Find("skateboard").GetComponent<characters>())));
+		GameObject board = GameObject.Find("skateboard");
+		Console.WriteLine("board shown: " + string.Join(", ", scenes.shown(board.GetComponent<characters>())));
 
 		GameObject player = GameObject.Find("player");
-		GameObject board = GameObject.Find("skateboard");
 		Rigidbody body = player.GetComponent<Rigidbody>();
 		body.velocity = new Vector3(2, 0, 0);
 		Console.WriteLine("riding over the ground");
